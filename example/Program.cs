@@ -1,6 +1,11 @@
 using System;
+using System.Diagnostics;
 using System.Threading;
+using Alvotor.AppCtrl.AnyDVD.Agent;
+using Alvotor.AppCtrl.AnyDVD.Management;
+using Alvotor.AppCtrl.AnyDVD.Utilities;
 using Alvotor.Nimbie;
+using Microsoft.Win32;
 using Nimbie.Device;
 
 namespace Backend.Example
@@ -13,6 +18,33 @@ namespace Backend.Example
         public static void Main(string[] args)
         {
             RunAutoloader();
+            RunDiscUtility();
+        }
+
+        /// <summary>
+        /// Configures the disc utility while its stand-in tray process runs.
+        /// </summary>
+        private static void RunDiscUtility()
+        {
+            Process tray = Process.Start("/bin/sh", "stubs/AnyDVDtray/anydvdtray.sh");
+            while (!ExecutionTool.IsRunning())
+                Thread.Sleep(100);
+
+            ConfigurationAgent agent = new ConfigurationAgent() { DelayBetweenSteps = TimeSpan.FromMilliseconds(200) };
+            AutoResetEvent done = new AutoResetEvent(false);
+            agent.OnStatusUpdate += (sender, status) => Console.WriteLine("Disc utility: " + status);
+            agent.OnComplete += (sender, cancelled, error, result) =>
+            {
+                Console.WriteLine("Disc utility: configured" + (error == null ? "" : ", failed: " + error.Message));
+                done.Set();
+            };
+            agent.Configure(2, "B");
+            done.WaitOne();
+
+            using (RegistryKey key = Registry.CurrentUser.OpenSubKey(Configuration.KEY_SETTINGS))
+                Console.WriteLine("Disc utility: DVD region " + key.GetValue(Configuration.VALUE_DVD_REGION_CODE)
+                    + ", BD region " + (BDRegionMode)(int)key.GetValue(Configuration.VALUE_BD_REGION_MODE)
+                    + "; tray process " + (tray.WaitForExit(5000) && !ExecutionTool.IsRunning() ? "gone" : "still running"));
         }
 
         /// <summary>
