@@ -5,6 +5,8 @@ using Alvotor.AppCtrl.AnyDVD.Agent;
 using Alvotor.AppCtrl.AnyDVD.Management;
 using Alvotor.AppCtrl.AnyDVD.Utilities;
 using Alvotor.Nimbie;
+using Alvotor.Utilities.MediaIDServices.TheMovieDB;
+using EltaTo.IWS.ClientTools.Agent;
 using Microsoft.Win32;
 using Nimbie.Device;
 
@@ -19,6 +21,29 @@ namespace Backend.Example
         {
             RunAutoloader();
             RunDiscUtility();
+            RunTheMovieDB();
+        }
+
+        /// <summary>
+        /// Looks a title up in The Movie DB stand-in (started as the README shows).
+        /// </summary>
+        private static void RunTheMovieDB()
+        {
+            TheMovieDBAgent agent = new TheMovieDBAgent()
+            {
+                TmdbConnection = new TmdbConnection("http://127.0.0.1:8090/3/", "http://127.0.0.1:8090/t/p/original", "stand-in-key")
+            };
+            AutoResetEvent done = new AutoResetEvent(false);
+            agent.OnComplete += (sender, mediums, coverArts, cancelled, error) =>
+            {
+                foreach (var bundle in mediums)
+                    Console.WriteLine("The Movie DB: " + bundle.Medium.TitleDisplay + " (" + bundle.Programs[0].ReleaseDate.Date.Year + ", "
+                        + bundle.Programs[0].RunningTime + " min), cover art " + bundle.Medium.ArtMD5 + " of " + coverArts[bundle.Medium.ArtMD5].Length + " bytes");
+                Console.WriteLine("The Movie DB: " + mediums.Count + " film(s) found");
+                done.Set();
+            };
+            agent.Identify("matrix");
+            done.WaitOne();
         }
 
         /// <summary>

@@ -3,6 +3,7 @@ using System.Collections.Concurrent;
 using System.ComponentModel;
 using System.ServiceModel;
 using EltaTo.IWS.ClientTools.IWSLicenseServerSvc;
+using EltaTo.IWS.ClientTools.IWSVideoMetadataServerSvc;
 using EltaTo.IWS.Common.Database;
 using mdb = Alvotor.Utilities.MediaIDServices.TheMovieDB;
 using s = EltaTo.IWS.Common.Database.Data;
