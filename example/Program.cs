@@ -6,7 +6,9 @@ using Alvotor.AppCtrl.AnyDVD.Management;
 using Alvotor.AppCtrl.AnyDVD.Utilities;
 using Alvotor.Nimbie;
 using Alvotor.Utilities.MediaIDServices.TheMovieDB;
+using EltaTo.IWS.ClientTools;
 using EltaTo.IWS.ClientTools.Agent;
+using EltaTo.IWS.ClientTools.Agent.License;
 using Microsoft.Win32;
 using Nimbie.Device;
 
@@ -22,6 +24,40 @@ namespace Backend.Example
             RunAutoloader();
             RunDiscUtility();
             RunTheMovieDB();
+            RunLicenceServer();
+        }
+
+        /// <summary>
+        /// The IWS stand-in (started as the README shows) on this machine.
+        /// </summary>
+        private static readonly IWSServerAddress SERVER = new IWSServerAddress("127.0.0.1", 8080, "manager", "secret");
+
+        /// <summary>
+        /// Signs in to the licence server, then asks it for a licence.
+        /// </summary>
+        private static void RunLicenceServer()
+        {
+            SignInAgent signIn = new SignInAgent(SERVER, AgentTarget.License);
+            AutoResetEvent done = new AutoResetEvent(false);
+            signIn.OnComplete += (sender, user, token, cancelled, error) =>
+            {
+                if (user != null)
+                    SERVER.RecordSignIn(SERVER, user, token);
+                Console.WriteLine("Licence server: signed in as " + (user == null ? "nobody" : user.UserId + " (" + user.GetType().Name + ")")
+                    + (error == null ? "" : ", failed: " + error.Message));
+                done.Set();
+            };
+            signIn.SignIn();
+            done.WaitOne();
+
+            LicenseAgent licence = new LicenseAgent(SERVER);
+            licence.OnComplete += (sender, license, cancelled, error) =>
+            {
+                Console.WriteLine("Licence server: licence " + (license == null ? "none" : "received") + (error == null ? "" : ", refused: " + error.Message));
+                done.Set();
+            };
+            licence.FetchLicense("HW-0001");
+            done.WaitOne();
         }
 
         /// <summary>

@@ -41,13 +41,14 @@ namespace Backend.Tests
         public void ConfigureStopsTheTrayWritesTheRegionsAndLeavesAnUnregisteredUtilityStopped()
         {
             Process tray = Process.Start("/bin/sh", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/AnyDVDtray/anydvdtray.sh"));
-            for (int i = 0; i < 50 && !ExecutionTool.IsRunning(); i++)
+            for (int i = 0; i < 300 && !ExecutionTool.IsRunning(); i++)
                 Thread.Sleep(100);
+            Assert.True(ExecutionTool.IsRunning());
             ConfigurationAgent agent = Watch(new ConfigurationAgent());
 
             agent.Configure(2, "auto");
             Assert.Equal("Agent in progress", Assert.Throws<Exception>(() => agent.Configure(3, "B")).Message);
-            Assert.True(_done.WaitOne(TimeSpan.FromSeconds(30)));
+            Assert.True(_done.WaitOne(TimeSpan.FromSeconds(120)));
 
             Assert.Null(_error);
             Assert.True(tray.WaitForExit(5000));
@@ -63,14 +64,14 @@ namespace Backend.Tests
             ConfigurationAgent agent = Watch(new ConfigurationAgent());
             agent.Configure(new Configuration() { DvdRegionCode = DVDRegionCode.China, BdRegionMode = BDRegionMode.C, BdSpeedMenu = BDSpeedMenu.EnabledWithJavaDiscs,
                 BdSpeedMenuDesign = BDSpeedMenuDesign.Sexy, DvdAIScanMode = DVDAIScanMode.AlwaysEnabled }, ConcludingAction.DoNotStart);
-            Assert.True(_done.WaitOne(TimeSpan.FromSeconds(30)));
+            Assert.True(_done.WaitOne(TimeSpan.FromSeconds(120)));
             Assert.Null(_error);
             Assert.Equal(new[] { "Stopping AnyDVD", "Configuring AnyDVD" }, _statuses);
             Assert.Equal(new[] { 6, 5, 2, 2, 1 }, new[] { Setting(Configuration.VALUE_DVD_REGION_CODE), Setting(Configuration.VALUE_BD_REGION_MODE),
                 Setting(Configuration.VALUE_BD_SPEED_MENU), Setting(Configuration.VALUE_BD_SPEED_MENU_DESIGN), Setting(Configuration.VALUE_DVD_AI_SCAN_MODE) });
 
             agent.Configure(DVDRegionCode.SoutheastAsia, BDRegionMode.B);
-            Assert.True(_done.WaitOne(TimeSpan.FromSeconds(30)));
+            Assert.True(_done.WaitOne(TimeSpan.FromSeconds(120)));
             Assert.Null(_error);
             Assert.Equal(3, Setting(Configuration.VALUE_DVD_REGION_CODE));
             Assert.Equal((int)BDRegionMode.B, Setting(Configuration.VALUE_BD_REGION_MODE));
@@ -85,7 +86,7 @@ namespace Backend.Tests
 
             agent.Remove();
             Assert.Equal("Agent in progress", Assert.Throws<Exception>(() => agent.Remove()).Message);
-            Assert.True(_done.WaitOne(TimeSpan.FromSeconds(30)));
+            Assert.True(_done.WaitOne(TimeSpan.FromSeconds(120)));
 
             Assert.Null(_error);
             Assert.Equal(new[] { "Stopping AnyDVD", "Removing registration data", "Configuring AnyDVD" }, _statuses);

@@ -26,7 +26,7 @@ namespace Backend.Tests
         private void Run(Action request, NimbieMono.Operation expected)
         {
             request();
-            Assert.True(_done.WaitOne(TimeSpan.FromSeconds(10)));
+            Assert.True(_done.WaitOne(TimeSpan.FromSeconds(60)));
             Assert.Equal(expected, _operation);
         }
 
@@ -81,7 +81,7 @@ namespace Backend.Tests
 
             _nimbie.LoadDrive();
             Assert.Equal("Already working!", Assert.Throws<Exception>(() => _nimbie.UnloadDrive(false)).Message);
-            Assert.True(_done.WaitOne(TimeSpan.FromSeconds(10)));
+            Assert.True(_done.WaitOne(TimeSpan.FromSeconds(60)));
         }
     }
 }

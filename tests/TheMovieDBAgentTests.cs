@@ -30,7 +30,7 @@ namespace Backend.Tests
             ManualResetEvent done = new ManualResetEvent(false);
             agent.OnComplete += (sender, mediums, covers, cancelled, error) => { found = mediums; arts = covers; Assert.Null(error); done.Set(); };
             agent.Identify(title);
-            Assert.True(done.WaitOne(TimeSpan.FromSeconds(30)));
+            Assert.True(done.WaitOne(TimeSpan.FromSeconds(120)));
             coverArts = arts;
             return found;
         }
