@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
+using System.Linq;
 using System.Threading;
 using Alvotor.AppCtrl.AnyDVD.Agent;
 using Alvotor.AppCtrl.AnyDVD.Management;
@@ -9,6 +11,9 @@ using Alvotor.Utilities.MediaIDServices.TheMovieDB;
 using EltaTo.IWS.ClientTools;
 using EltaTo.IWS.ClientTools.Agent;
 using EltaTo.IWS.ClientTools.Agent.License;
+using EltaTo.IWS.VideoMetadata.Database.Data;
+using EltaTo.IWS.VideoMetadata.Database.Data.Base;
+using EltaTo.Media.Video;
 using Microsoft.Win32;
 using Nimbie.Device;
 
@@ -25,6 +30,29 @@ namespace Backend.Example
             RunDiscUtility();
             RunTheMovieDB();
             RunLicenceServer();
+            RunVideoMetadataServer();
+        }
+
+        /// <summary>
+        /// Identifies a disc by its UPC at the video metadata server.
+        /// </summary>
+        private static void RunVideoMetadataServer()
+        {
+            IdentifyAgent agent = new IdentifyAgent(SERVER, true);
+            AutoResetEvent done = new AutoResetEvent(false);
+            agent.OnComplete += (sender, mediums, coverArts, cancelled, error) =>
+            {
+                if (error != null)
+                    Console.WriteLine("Video metadata server: failed: " + error.Message);
+                else
+                    foreach (var bundle in mediums)
+                        Console.WriteLine("Video metadata server: " + bundle.Medium.TitleDisplay + " holds " + string.Join(", ", bundle.Programs.Select(p => p.TitleDisplay))
+                            + (bundle.IsValid() ? "" : " (invalid)"));
+                Console.WriteLine("Video metadata server: " + (mediums == null ? 0 : mediums.Count) + " disc(s), " + (coverArts == null ? 0 : coverArts.Count) + " art stream(s)");
+                done.Set();
+            };
+            agent.Identify_L2_Disc(SERVER.AuthenticationToken, new List<BaseIDRecord>() { new MediumIDRecord() { Kind = DiscIDKind.UPC, Identifier = "085391163923" } });
+            done.WaitOne();
         }
 
         /// <summary>
