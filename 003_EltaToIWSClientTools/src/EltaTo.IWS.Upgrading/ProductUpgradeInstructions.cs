@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Runtime.Serialization;
+using Alvotor.Utilities.Extensions;
 
 namespace EltaTo.IWS.Upgrading
 {
@@ -67,7 +68,7 @@ namespace EltaTo.IWS.Upgrading
         /// </summary>
         public static UpgradeResult Read(FileInfo file)
         {
-            if (file == null || !file.Exists)
+            if (file == null || !file.ReallyExists())
                 return null;
             UpgradeResult result = new UpgradeResult();
             foreach (string line in File.ReadAllLines(file.FullName))
