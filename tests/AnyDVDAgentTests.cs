@@ -17,12 +17,6 @@ namespace Backend.Tests
         private Exception _error;
         private readonly AutoResetEvent _done = new AutoResetEvent(false);
 
-        static AnyDVDAgentTests()
-        {
-            // Mono keeps the registry in files; each test run gets its own.
-            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Path.GetTempPath(), "registry-" + Guid.NewGuid()));
-        }
-
         private T Watch<T>(T agent) where T : AgentBase
         {
             agent.DelayBetweenSteps = TimeSpan.Zero;
