@@ -48,16 +48,18 @@ namespace Backend.Tests
             Assert.Throws<ArgumentNullException>(() => new LicenseAgent(IWSServerFixture.Address()).FetchDemo(null));
         }
 
-        private static UserRecord SignInAgentRun(IWSServerAddress address, AgentTarget target, Action<SignInAgent> request, out string token, out Exception failure)
+        private static UserRecord SignInAgentRun(IWSServerAddress address, AgentTarget target, Action<SignInAgent> request, out string token, out Exception failure, SignInAgent agent = null)
         {
-            SignInAgent agent = new SignInAgent(address, target);
+            agent = agent ?? new SignInAgent(address, target);
             UserRecord signedIn = null;
             string issued = null;
             Exception error = null;
             ManualResetEvent done = new ManualResetEvent(false);
-            agent.OnComplete += (sender, user, t, cancelled, e) => { signedIn = user; issued = t; error = e; done.Set(); };
+            SignInAgent.CompleteDelegate handler = (sender, user, t, cancelled, e) => { signedIn = user; issued = t; error = e; done.Set(); };
+            agent.OnComplete += handler;
             request(agent);
             IWSServerFixture.Wait(done);
+            agent.OnComplete -= handler;
             token = issued;
             failure = error;
             return signedIn;
@@ -75,12 +77,14 @@ namespace Backend.Tests
             Assert.Null(SignInAgentRun(address, target, agent => agent.SignIn("manager", "wrong"), out token, out error));
             Assert.Null(error);
 
-            UserRecord user = SignInAgentRun(address, target, agent => agent.SignIn(), out token, out error);
+            SignInAgent one = new SignInAgent(address, target);
+            UserRecord user = SignInAgentRun(address, target, agent => agent.SignIn(), out token, out error, one);
             Assert.Equal("manager", Assert.IsType<EmployeeRecord>(user).UserId);
             address.RecordSignIn(address, user, token);
             Assert.True(address.IsSignedIn());
 
-            SignInAgentRun(address, target, agent => agent.ChangePassword("better"), out token, out error);
+            one.Cancel();
+            SignInAgentRun(address, target, agent => agent.ChangePassword("better"), out token, out error, one);
             Assert.Null(error);
             Assert.Null(SignInAgentRun(address, target, agent => agent.SignIn("manager", "secret"), out token, out error));
             Assert.NotNull(SignInAgentRun(address, target, agent => agent.SignIn("manager", "better"), out token, out error));

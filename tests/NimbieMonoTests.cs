@@ -40,6 +40,7 @@ namespace Backend.Tests
             Assert.Null(_error);
             Assert.Equal(1, NimbieLibrary.Tray);
 
+            _nimbie.RetryCount = 0;
             Run(() => _nimbie.UnloadDrive(false), NimbieMono.Operation.Unload);
             Run(() => _nimbie.LoadDrive(), NimbieMono.Operation.Load);
             Run(() => _nimbie.UnloadDrive(true), NimbieMono.Operation.Unload);

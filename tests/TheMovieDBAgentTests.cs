@@ -22,16 +22,18 @@ namespace Backend.Tests
             _server.Dispose();
         }
 
-        private List<VMediumBundle> Identify(string title, string apiKey, out Dictionary<string, Stream> coverArts)
+        private List<VMediumBundle> Identify(string title, string apiKey, out Dictionary<string, Stream> coverArts, out Exception failure)
         {
             TheMovieDBAgent agent = new TheMovieDBAgent() { TmdbConnection = new TmdbConnection(_server.BaseAddress, _server.ImageAddress, apiKey) };
             List<VMediumBundle> found = null;
             Dictionary<string, Stream> arts = null;
+            Exception failed = null;
             ManualResetEvent done = new ManualResetEvent(false);
-            agent.OnComplete += (sender, mediums, covers, cancelled, error) => { found = mediums; arts = covers; Assert.Null(error); done.Set(); };
+            agent.OnComplete += (sender, mediums, covers, cancelled, error) => { found = mediums; arts = covers; failed = error; done.Set(); };
             agent.Identify(title);
             Assert.True(done.WaitOne(TimeSpan.FromSeconds(120)));
             coverArts = arts;
+            failure = failed;
             return found;
         }
 
@@ -39,7 +41,9 @@ namespace Backend.Tests
         public void IdentifyBuildsALinkedBundlePerHitWithItsLargestPoster()
         {
             Dictionary<string, Stream> coverArts;
-            List<VMediumBundle> bundles = Identify("matrix", "test-key", out coverArts);
+            Exception error;
+            List<VMediumBundle> bundles = Identify("matrix", "test-key", out coverArts, out error);
+            Assert.Null(error);
 
             Assert.Equal(2, bundles.Count);
             VMediumBundle matrix = bundles.Single(b => b.Medium.TitleDisplay == "The Matrix");
@@ -64,12 +68,16 @@ namespace Backend.Tests
         }
 
         [Fact]
-        public void NoHitAFilmWithoutPosterOrARefusedKeyGiveAnEmptyList()
+        public void NoHitGivesAnEmptyListAFilmWithoutPosterOrARefusedKeyAnError()
         {
             Dictionary<string, Stream> coverArts;
-            Assert.Empty(Identify("no such film", "test-key", out coverArts));
-            Assert.Empty(Identify("lost reel", "test-key", out coverArts));
-            Assert.Empty(Identify("matrix", "wrong-key", out coverArts));
+            Exception error;
+            Assert.Empty(Identify("no such film", "test-key", out coverArts, out error));
+            Assert.Null(error);
+            Assert.Null(Identify("lost reel", "test-key", out coverArts, out error));
+            Assert.Equal("No art available", error.Message);
+            Assert.Null(Identify("matrix", "wrong-key", out coverArts, out error));
+            Assert.IsType<System.Net.WebException>(error);
         }
 
         [Fact]

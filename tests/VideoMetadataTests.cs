@@ -25,26 +25,28 @@ namespace Backend.Tests
             return new List<BaseIDRecord>() { new MediumIDRecord() { Kind = kind, Identifier = identifier } };
         }
 
-        private static List<VMediumBundle> Identify(Action<IdentifyAgent> request, out Dictionary<string, Stream> coverArts, out Exception failure, bool removeInvalid = false)
+        private static List<VMediumBundle> Identify(Action<IdentifyAgent> request, out Dictionary<string, Stream> coverArts, out Exception failure, bool removeInvalid = false, IdentifyAgent agent = null)
         {
-            IdentifyAgent agent = new IdentifyAgent(IWSServerFixture.Address(), true) { RemoveInvalid = removeInvalid };
+            agent = agent ?? new IdentifyAgent(IWSServerFixture.Address(), true) { RemoveInvalid = removeInvalid };
             List<VMediumBundle> found = null;
             Dictionary<string, Stream> arts = null;
             Exception error = null;
             ManualResetEvent done = new ManualResetEvent(false);
-            agent.OnComplete += (sender, mediums, covers, cancelled, e) => { found = mediums; arts = covers; error = e; done.Set(); };
+            IdentifyAgent.CompleteDelegate handler = (sender, mediums, covers, cancelled, e) => { found = mediums; arts = covers; error = e; done.Set(); };
+            agent.OnComplete += handler;
             request(agent);
             IWSServerFixture.Wait(done);
+            agent.OnComplete -= handler;
             coverArts = arts;
             failure = error;
             return found;
         }
 
-        private static string[] Titles(Action<IdentifyAgent> request)
+        private static string[] Titles(Action<IdentifyAgent> request, IdentifyAgent agent = null)
         {
             Dictionary<string, Stream> coverArts;
             Exception error;
-            List<VMediumBundle> found = Identify(request, out coverArts, out error);
+            List<VMediumBundle> found = Identify(request, out coverArts, out error, false, agent);
             Assert.Null(error);
             return found == null ? null : found.Select(b => b.Medium.TitleDisplay).ToArray();
         }
@@ -74,11 +76,12 @@ namespace Backend.Tests
         [Fact]
         public void IdentifyByTitleMatchesEveryWordAndTheKind()
         {
-            Assert.Equal(new[] { "The Matrix Blu-ray" }, Titles(agent => agent.Identify_L2_ISO("", new List<string>() { "MATRIX" }, MediumKind.BluRay)));
-            Assert.Equal(new[] { "The Matrix", "The Matrix Blu-ray" }, Titles(agent => agent.Identify_L2_ISO("", new List<string>() { "matrix" })));
-            Assert.Equal(new[] { "Heat and The Insider" }, Titles(agent => agent.Identify_L2_File("", new List<string>() { "insider", "heat" })));
-            Assert.Empty(Titles(agent => agent.Identify_L2_File("", new List<string>() { "heat", "matrix" })));
-            Assert.Equal(new[] { "Home Video Summer" }, Titles(agent => agent.Identify_L1_ISOFile("", new List<string>() { "summer" }, MediumKind.DVD)));
+            IdentifyAgent one = new IdentifyAgent(IWSServerFixture.Address(), true);
+            Assert.Equal(new[] { "The Matrix Blu-ray" }, Titles(agent => agent.Identify_L2_ISO("", new List<string>() { "MATRIX" }, MediumKind.BluRay), one));
+            Assert.Equal(new[] { "The Matrix", "The Matrix Blu-ray" }, Titles(agent => agent.Identify_L2_ISO("", new List<string>() { "matrix" }), one));
+            Assert.Equal(new[] { "Heat and The Insider" }, Titles(agent => agent.Identify_L2_File("", new List<string>() { "insider", "heat" }), one));
+            Assert.Empty(Titles(agent => agent.Identify_L2_File("", new List<string>() { "heat", "matrix" }), one));
+            Assert.Equal(new[] { "Home Video Summer" }, Titles(agent => agent.Identify_L1_ISOFile("", new List<string>() { "summer" }, MediumKind.DVD), one));
         }
 
         [Fact]
@@ -111,28 +114,34 @@ namespace Backend.Tests
                 new List<IdentifyStrategy>() { IdentifyStrategy.FromLevel2_UsingDatabaseID }, 42, matrix, "", MediumKind.DVD, "", "", "", null)));
         }
 
-        private static ToImportRecord RunToImport(Action<ToImportAgent> request)
+        private static ToImportRecord RunToImport(Action<ToImportAgent> request, ToImportAgent agent = null)
         {
-            ToImportAgent agent = new ToImportAgent(IWSServerFixture.Address());
+            agent = agent ?? new ToImportAgent(IWSServerFixture.Address());
             ToImportRecord record = null;
+            Exception failure = null;
             ManualResetEvent done = new ManualResetEvent(false);
-            agent.OnComplete += (sender, toImport, cancelled, error) => { Assert.Null(error); record = toImport; done.Set(); };
+            ToImportAgent.CompleteDelegate handler = (sender, toImport, cancelled, error) => { failure = error; record = toImport; done.Set(); };
+            agent.OnComplete += handler;
             request(agent);
             IWSServerFixture.Wait(done);
+            agent.OnComplete -= handler;
+            Assert.Null(failure);
             return record;
         }
 
-        private static Exception VerifyOrDelete<T>(long id, bool delete)
+        private static Exception VerifyOrDelete<T>(long id, bool delete, VerifyOrDeleteAgent<T> agent = null)
         {
-            VerifyOrDeleteAgent<T> agent = new VerifyOrDeleteAgent<T>(IWSServerFixture.Address());
+            agent = agent ?? new VerifyOrDeleteAgent<T>(IWSServerFixture.Address());
             Exception failure = null;
             ManualResetEvent done = new ManualResetEvent(false);
-            agent.OnComplete += (sender, cancelled, error) => { failure = error; done.Set(); };
+            VerifyOrDeleteAgent<T>.CompleteDelegate handler = (sender, cancelled, error) => { failure = error; done.Set(); };
+            agent.OnComplete += handler;
             if (delete)
                 agent.Delete(id);
             else
                 agent.Verify(id);
             IWSServerFixture.Wait(done);
+            agent.OnComplete -= handler;
             return failure;
         }
 
@@ -140,9 +149,10 @@ namespace Backend.Tests
         public void ImportRequestsAreFoundOnceMadeAndThenDeleted()
         {
             List<BaseIDRecord> ids = IDs(DiscIDKind.ASIN, "B000TEST01");
-            Assert.Null(RunToImport(agent => agent.CheckAlreadyRequested("", MediumKind.DVD, ids)));
-            long id = RunToImport(agent => agent.MakeRequest("", new ToImportRecord() { Kind = MediumKind.DVD, IDs = ids })).Id;
-            Assert.Equal(id, RunToImport(agent => agent.CheckAlreadyRequested("", MediumKind.DVD, ids)).Id);
+            ToImportAgent one = new ToImportAgent(IWSServerFixture.Address());
+            Assert.Null(RunToImport(agent => agent.CheckAlreadyRequested("", MediumKind.DVD, ids), one));
+            long id = RunToImport(agent => agent.MakeRequest("", new ToImportRecord() { Kind = MediumKind.DVD, IDs = ids }), one).Id;
+            Assert.Equal(id, RunToImport(agent => agent.CheckAlreadyRequested("", MediumKind.DVD, ids), one).Id);
             Assert.Null(RunToImport(agent => agent.CheckAlreadyRequested("", MediumKind.BluRay, ids)));
 
             Assert.Null(VerifyOrDelete<ToImportRecord>(id, true));
@@ -152,11 +162,13 @@ namespace Backend.Tests
 
         private static void KnownVerifiesAndDeletesUnknownFails<T>(long id, bool verifies = true)
         {
-            Assert.Null(VerifyOrDelete<T>(id, false));
-            Assert.Null(VerifyOrDelete<T>(id, true));
-            Assert.NotNull(VerifyOrDelete<T>(id, true));
+            VerifyOrDeleteAgent<T> one = new VerifyOrDeleteAgent<T>(IWSServerFixture.Address());
+            Assert.Null(VerifyOrDelete<T>(id, false, one));
+            one.Cancel();
+            Assert.Null(VerifyOrDelete<T>(id, true, one));
+            Assert.IsAssignableFrom<System.ServiceModel.FaultException>(VerifyOrDelete<T>(id, true, one));
             if (verifies)
-                Assert.NotNull(VerifyOrDelete<T>(id, false));
+                Assert.IsAssignableFrom<System.ServiceModel.FaultException>(VerifyOrDelete<T>(id, false, one));
         }
 
         [Fact]
@@ -208,7 +220,10 @@ namespace Backend.Tests
             }
 
             cache.Clear();
-            Assert.False(Directory.Exists(folder.FullName));
+            Assert.Empty(folder.GetFiles());
+            Assert.Null(cache.GetFileInfo(IWSServerFixture.Address(), MATRIX_ART));
+            Assert.True(arrived.WaitOne(TimeSpan.FromSeconds(120)));
+            Assert.Equal(available[0], available.Last());
         }
     }
 }

@@ -227,11 +227,10 @@ namespace Alvotor.Nimbie
 
             Init(windowHandle);
 
-            int n = RetryCount;
+            int n = Math.Max(RetryCount, 1);
             bool connected = false;
             Exception except;
-            // A RetryCount of zero or less skips the loop, so Connect is never tried and no error
-            // is thrown here.
+            // Each step makes at least one attempt, even with a RetryCount of zero or less.
             while (n > 0 && !connected)
             {
                 try
@@ -272,7 +271,7 @@ namespace Alvotor.Nimbie
             }
 
             // Each step gets a fresh budget of RetryCount attempts.
-            n = RetryCount;
+            n = Math.Max(RetryCount, 1);
             connected = false;
             while (n > 0 && !connected)
             {
@@ -295,7 +294,7 @@ namespace Alvotor.Nimbie
                 }
             }            
 
-            n = RetryCount;
+            n = Math.Max(RetryCount, 1);
             connected = false;
             while (n > 0 && !connected)
             {
@@ -335,7 +334,7 @@ namespace Alvotor.Nimbie
                 throw new Exception("No drive available.");
             }
 
-            int n = RetryCount;
+            int n = Math.Max(RetryCount, 1);
             bool connected = false;
             Exception except;
             while (n > 0 && !connected)
@@ -383,7 +382,7 @@ namespace Alvotor.Nimbie
             if (Drive == null)
             { throw new Exception("No drive available"); }
 
-            int n = RetryCount;
+            int n = Math.Max(RetryCount, 1);
             bool connected = false;
             Exception except;
             while (n > 0 && !connected)

@@ -162,8 +162,9 @@ namespace EltaTo.IWS.ClientTools
     public void Clear()
     {
       if (Folder == null) return;
-      // This deletes the folder and its contents recursively; the folder is not recreated here.
+      // This deletes the folder and its contents recursively, then creates it again empty.
       Folder.Delete(true);
+      Folder.Create();
     }
 
     // GetFileInfo - will download if not in cache, or if forceRefresh is true //
@@ -184,7 +185,7 @@ namespace EltaTo.IWS.ClientTools
       {
         throw new ArgumentNullException("ServerAddress.IPAddress is required");
       }
-      RequestParameters request = new RequestParameters(serverAddress, md5, info);
+      RequestParameters request = new RequestParameters(serverAddress, strippedMD5, info);
       lock (_queue)
       {
         // A request that has already been dequeued and is downloading is no longer in the queue,

@@ -69,6 +69,10 @@ namespace EltaTo.IWS.ClientTools
                     file.Delete();
                 throw ex;
             }
+            finally
+            {
+                wc.Dispose();
+            }
         }
 
         /// <summary>

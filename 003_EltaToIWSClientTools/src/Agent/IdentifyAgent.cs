@@ -364,8 +364,8 @@ namespace EltaTo.IWS.ClientTools.Agent
 
             this.ServerAddress    = serverAddress;
             this.MovieGetsItsOwnSeries = movieGetsItsOwnSeries;
-            // One proxy is created per agent and its endpoint comes from the server address. The
-            // finally block in DoWork closes or aborts it after each operation.
+            // The proxy's endpoint comes from the server address. DoWork makes a fresh proxy for
+            // each operation, and its finally block closes or aborts it afterwards.
             this._proxy           = new IdentifyContractClient(IWSServerAddress.Binding(), this.ServerAddress.SvcEP_VideoMetadata_Identify());
 
             _worker.DoWork             += new DoWorkEventHandler(_worker_DoWork);
@@ -504,6 +504,8 @@ namespace EltaTo.IWS.ClientTools.Agent
             // The result stays null when the server returns null, so the caller sees null mediums
             // with no error.
             e.Result = null;
+            // A closed or aborted proxy cannot be used again, so every request gets a new one.
+            this._proxy = new IdentifyContractClient(IWSServerAddress.Binding(), this.ServerAddress.SvcEP_VideoMetadata_Identify());
 
             try
             {

@@ -341,6 +341,9 @@ namespace EltaTo.IWS.ClientTools.Agent
                 // Any other argument type ends the run with no result.
                 if (requestParams == null) return;
                 e.Result = null; 
+                // A closed or aborted proxy cannot be used again, so every operation gets a new
+                // one for the same endpoint.
+                _proxy = new SignInContractClient(_proxy.Endpoint.Binding, _proxy.Endpoint.Address);
 
                 try
                 {

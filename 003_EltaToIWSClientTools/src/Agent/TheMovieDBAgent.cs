@@ -254,9 +254,8 @@ namespace EltaTo.IWS.ClientTools.Agent
                 List<VMediumBundle> mediums = new List<VMediumBundle>();
                 Dictionary<string, Stream> coverArts = new Dictionary<string,Stream>(); 
 
-                // Every exception is swallowed here, so e.Error is never set. A failed search, or
-                // one where no film converts, reaches listeners as an empty list with a null
-                // error.
+                // A failed search, or one where no film converts, is rethrown, so listeners receive
+                // it as the error with null lists.
                 try
                 {
                     switch (requestParams.Operation)
@@ -276,8 +275,9 @@ namespace EltaTo.IWS.ClientTools.Agent
                 }
                 catch 
                 {
+                    throw;
                 }
-                // Set even after a swallowed error, so listeners receive whatever was collected.
+                // Set once the search has run, so listeners receive whatever was collected.
                 e.Result = new Result(mediums, coverArts);
             }
 
@@ -330,8 +330,8 @@ namespace EltaTo.IWS.ClientTools.Agent
                 RunWorkerCompletedEventArgs e)
             {
                 Result result = null; 
-                // Reading Result throws after a cancellation. It is swallowed, and listeners get
-                // null lists.
+                // Reading Result throws after a cancellation or an error. It is swallowed, and
+                // listeners get null lists.
                 try { result = (Result)e.Result; }
                 catch { }
                 if (result == null)

@@ -103,6 +103,8 @@ namespace EltaTo.IWS.ClientTools.Agent
       RequestParameters parameters = e.Argument as RequestParameters;
       if (parameters == null) { return; }
       e.Result = null;
+      // A closed or aborted proxy cannot be used again, so every call gets a new one.
+      _proxy = new ToImportContractClient(IWSServerAddress.Binding(), ServerAddress.SvcEP_VideoMetadata_ToImport());
       try
       {
         switch (parameters.Operation)

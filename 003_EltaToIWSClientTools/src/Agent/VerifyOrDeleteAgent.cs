@@ -178,6 +178,10 @@ namespace EltaTo.IWS.ClientTools.Agent
       // Verify and Delete always pass a boxed long, and the unboxing requires exactly that type.
       long id = (long)e.Argument;
       e.Result = null;
+      // A closed or aborted client cannot be used again, so every call gets a new client of the
+      // same type for the same endpoint.
+      System.ServiceModel.Description.ServiceEndpoint endpoint = (System.ServiceModel.Description.ServiceEndpoint)_proxy.GetType().GetProperty("Endpoint").GetValue(_proxy, null);
+      _proxy = (ICommunicationObject)Activator.CreateInstance(_proxy.GetType(), endpoint.Binding, endpoint.Address);
       try
       {
         // Within each case at most one branch matches T. If none matches, no call is made and
