@@ -106,7 +106,7 @@ namespace Backend.Tests
         [InlineData("", BDRegionMode.A)]
         public void BDRegionStringsMatchIgnoringCaseAndFallBackToA(string value, BDRegionMode expected)
         {
-            Assert.Equal(expected, DBRegionModeHelper.FromString(value));
+            Assert.Equal(expected, BDRegionModeHelper.FromString(value));
         }
     }
 }

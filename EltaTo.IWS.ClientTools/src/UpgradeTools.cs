@@ -112,10 +112,10 @@ namespace EltaTo.IWS.ClientTools
 
             // Download the product file.
             string filename = Path.GetFileName(instructions.DownloadUrl.SafeSubstring(instructions.DownloadUrl.LastIndexOf("/") + 1));
-            FileInfo filefile = stage.GetFileInfo(filename);
-            if (!IsInStage(stage, filefile))
+            FileInfo productFile = stage.GetFileInfo(filename);
+            if (!IsInStage(stage, productFile))
                 throw new InvalidOperationException("Download file name does not resolve to a file in the staging folder.");
-            Fetch(new Uri(instructions.DownloadUrl), filefile);
+            Fetch(new Uri(instructions.DownloadUrl), productFile);
 
             // Save the version.
             FileInfo version = stage.GetFileInfo(VERSION_FILENAME);

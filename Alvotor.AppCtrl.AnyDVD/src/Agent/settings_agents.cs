@@ -118,7 +118,7 @@ namespace Alvotor.AppCtrl.AnyDVD.Agent
         /// </summary>
         public void Configure(int dvdRegion, string bdRegion, ConcludingAction concludingAction = ConcludingAction.Restart_IfRegistered)
         {
-            Configure(DVDRegionCodeHelper.FromInt(dvdRegion), DBRegionModeHelper.FromString(bdRegion), concludingAction);
+            Configure(DVDRegionCodeHelper.FromInt(dvdRegion), BDRegionModeHelper.FromString(bdRegion), concludingAction);
         }
 
         #region Transition code

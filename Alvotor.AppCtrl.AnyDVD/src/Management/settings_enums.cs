@@ -175,7 +175,7 @@ namespace Alvotor.AppCtrl.AnyDVD.Management
         }
     }
 
-    public static class DBRegionModeHelper
+    public static class BDRegionModeHelper
     {
         /// <summary>
         /// Matching ignores case. "Auto" is a prefix match, so both "Automatic" and "auto" give

@@ -33,7 +33,7 @@ namespace EltaTo.IWS.ClientTools.Agent
             Identify_L2_Disc,
             Identify_L1_Disc,
             Fabricate_L1_Disc_Basic,
-            Fabricate_L2_Disc_Advanced,
+            Fabricate_L1_Disc_Advanced,
             Fabricate_Disc_Accept,
             Identify_L2_ISO,
             Identify_L2_File,
@@ -432,7 +432,7 @@ namespace EltaTo.IWS.ClientTools.Agent
         )
         {
             if (_worker.IsBusy) throw new Exception("Already working!");
-            _worker.RunWorkerAsync(new RequestParameters(Operation.Fabricate_L2_Disc_Advanced, token, MovieGetsItsOwnSeries, ids, volumeLabel, kind, regionIds, suggestedTitle, amazonDataSource, msDisc));
+            _worker.RunWorkerAsync(new RequestParameters(Operation.Fabricate_L1_Disc_Advanced, token, MovieGetsItsOwnSeries, ids, volumeLabel, kind, regionIds, suggestedTitle, amazonDataSource, msDisc));
         }
 
         public void Fabricate_Disc_Accepted
@@ -553,7 +553,7 @@ namespace EltaTo.IWS.ClientTools.Agent
                             }
                         }
                         break;
-                    case Operation.Fabricate_L2_Disc_Advanced:
+                    case Operation.Fabricate_L1_Disc_Advanced:
                         {
                             // This call always passes 10 as the limit. Limit on the parameters is
                             // not used here.
