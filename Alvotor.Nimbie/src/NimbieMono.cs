@@ -141,7 +141,7 @@ namespace Alvotor.Nimbie
             e.Result = parameters.Operation;
             // Kept as a fallback because reading e.Result throws when the work was cancelled or
             // failed.
-            requestedOperation = (Operation)e.Result;
+            requestedOperation = parameters.Operation;
 
             switch (parameters.Operation)
             {
@@ -228,26 +228,24 @@ namespace Alvotor.Nimbie
             Init(windowHandle);
 
             int n = Math.Max(RetryCount, 1);
-            bool connected = false;
-            Exception except;
+            bool succeeded = false;
             // Each step makes at least one attempt, even with a RetryCount of zero or less.
-            while (n > 0 && !connected)
+            while (n > 0 && !succeeded)
             {
                 try
                 {
                     Connect();
 
-                    connected = true;
+                    succeeded = true;
                 }
                 catch (Exception e)
                 {
                     Drive = null;
                     n--;
-                    except = e;
 
                     // The last failure is rethrown without a wait after it.
                     if (n <= 0)
-                    { throw except; }
+                    { throw e; }
 
                     Thread.Sleep(RetryInterval);
                 }
@@ -272,46 +270,44 @@ namespace Alvotor.Nimbie
 
             // Each step gets a fresh budget of RetryCount attempts.
             n = Math.Max(RetryCount, 1);
-            connected = false;
-            while (n > 0 && !connected)
+            succeeded = false;
+            while (n > 0 && !succeeded)
             {
                 try
                 {
                     Active(0);
 
-                    connected = true;
+                    succeeded = true;
                 }
                 catch (Exception e)
                 {
                     Drive = null;
                     n--;
-                    except = e;
 
                     if (n <= 0)
-                    { throw except; }
+                    { throw e; }
 
                     Thread.Sleep(RetryInterval);
                 }
             }            
 
             n = Math.Max(RetryCount, 1);
-            connected = false;
-            while (n > 0 && !connected)
+            succeeded = false;
+            while (n > 0 && !succeeded)
             {
                 try
                 {
                     EnumDrives(0);
 
-                    connected = true;
+                    succeeded = true;
                 }
                 catch (Exception e)
                 {
                     Drive = null;
                     n--;
-                    except = e;
 
                     if (n <= 0)
-                    { throw except; }
+                    { throw e; }
 
                     Thread.Sleep(RetryInterval);
                 }
@@ -335,24 +331,22 @@ namespace Alvotor.Nimbie
             }
 
             int n = Math.Max(RetryCount, 1);
-            bool connected = false;
-            Exception except;
-            while (n > 0 && !connected)
+            bool succeeded = false;
+            while (n > 0 && !succeeded)
             {
                 try
                 {
                     // Passes only the drive letter, the first character of the drive name.
                     LoadDrive(Drive.Name[0]);
 
-                    connected = true;
+                    succeeded = true;
                 }
                 catch (Exception e)
                 {
                     n--;
-                    except = e;
 
                     if (n <= 0)
-                    { throw except; }
+                    { throw e; }
 
                     Thread.Sleep(RetryInterval);
 
@@ -383,9 +377,8 @@ namespace Alvotor.Nimbie
             { throw new Exception("No drive available"); }
 
             int n = Math.Max(RetryCount, 1);
-            bool connected = false;
-            Exception except;
-            while (n > 0 && !connected)
+            bool succeeded = false;
+            while (n > 0 && !succeeded)
             {
                 try
                 {
@@ -398,15 +391,14 @@ namespace Alvotor.Nimbie
                         UnloadDrive(Drive.Name[0], NimbieBinType.Output);
                     }
 
-                    connected = true;
+                    succeeded = true;
                 }
                 catch (Exception e)
                 {
                     n--;
-                    except = e;
 
                     if (n <= 0)
-                    { throw except; }
+                    { throw e; }
 
                     Thread.Sleep(RetryInterval);
                 }

@@ -114,13 +114,13 @@ namespace EltaTo.IWS.ClientTools.Agent
                     case AgentTarget.VideoMetadata :
                         _proxy
                             = new SignInContractClient(
-                                IWSServerAddress.Binding() as System.ServiceModel.Channels.Binding, 
+                                IWSServerAddress.Binding(), 
                                 ServerAddress.SvcEP_VideoMetadata_SignIn());
                         break;
                     default :
                         _proxy
                             = new SignInContractClient(
-                                IWSServerAddress.Binding() as System.ServiceModel.Channels.Binding, 
+                                IWSServerAddress.Binding(), 
                                 ServerAddress.SvcEP_SignIn());
                         break;
                 }

@@ -402,8 +402,8 @@ namespace EltaTo.IWS.ClientTools.Agent
                 // Series
                 {
                     vSeries = new VSeries("", ""); 
-                    ((MediaItem)vSeries).Guid = Guid.NewGuid(); 
-                    ((MediaItemWithArt)vSeries).ArtMD5 = coverArt_md5;
+                    vSeries.Guid = Guid.NewGuid(); 
+                    vSeries.ArtMD5 = coverArt_md5;
                     // Title holds the sortable form, and TitleDisplay keeps the name as received.
                     vSeries.Title = TitlingTool.StrU_ForSortingPurposes(tmdbMovieInfo.Name);
                     vSeries.TitleDisplay = tmdbMovieInfo.Name;
@@ -413,8 +413,8 @@ namespace EltaTo.IWS.ClientTools.Agent
                     // Program
                     {
                         vProgram = new VProgram();
-                        ((MediaItem)vProgram).Guid = Guid.NewGuid(); 
-                        ((MediaItemWithArt)vProgram).ArtMD5 = coverArt_md5; 
+                        vProgram.Guid = Guid.NewGuid(); 
+                        vProgram.ArtMD5 = coverArt_md5; 
                         vProgram.TitleDisplay = tmdbMovieInfo.Name;
                         vProgram.TitleSort = TitlingTool.StrU_ForSortingPurposes(tmdbMovieInfo.Name);
                         vProgram.AudienceRating = AudienceRatingHelper.Parse(tmdbMovieInfo.MPAARating);
@@ -440,16 +440,16 @@ namespace EltaTo.IWS.ClientTools.Agent
                         // The three items are linked by GUID: the program points to its series and
                         // the medium lists the program. All three share the art hash that keys
                         // coverArts.
-                        vProgram.Series = ((MediaItem)vSeries).Guid; 
+                        vProgram.Series = vSeries.Guid; 
 
                         // Medium
                         {
                             vMedium = new VMedium("", "");
-                            ((MediaItem)vMedium).Guid = Guid.NewGuid(); 
-                            ((MediaItemWithArt)vMedium).ArtMD5 = coverArt_md5;
+                            vMedium.Guid = Guid.NewGuid(); 
+                            vMedium.ArtMD5 = coverArt_md5;
                             vMedium.Title = TitlingTool.StrU_ForSortingPurposes(tmdbMovieInfo.Name);
                             vMedium.TitleDisplay = tmdbMovieInfo.Name;
-                            vMedium.Programs.Add(((MediaItem)vProgram).Guid); 
+                            vMedium.Programs.Add(vProgram.Guid); 
 
                             newVBundle.Medium = vMedium; 
                             newVBundle.Programs.Add(vProgram);  

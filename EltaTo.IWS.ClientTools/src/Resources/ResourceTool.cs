@@ -36,12 +36,11 @@ namespace EltaTo.IWS.ClientTools.Resources
 		/// <returns>Returns a stream which can be used to retrieve the content of the embedded resource</returns>
 		public static Stream GetStream(string path)
 		{
-			Assembly ass = Assembly.GetAssembly(typeof(ResourceTool));
-			if(ass == null)
+			Assembly assembly = Assembly.GetAssembly(typeof(ResourceTool));
+			if(assembly == null)
 				return null;
 			path = SlashToDot(path);
-			Stream st = ass.GetManifestResourceStream(path);
-			return st;
+			return assembly.GetManifestResourceStream(path);
 		}
 	}
 }
