@@ -254,28 +254,21 @@ namespace EltaTo.IWS.ClientTools.Agent
                 List<VMediumBundle> mediums = new List<VMediumBundle>();
                 Dictionary<string, Stream> coverArts = new Dictionary<string,Stream>(); 
 
-                // A failed search, or one where no film converts, is rethrown, so listeners receive
-                // it as the error with null lists.
-                try
+                // A failed search, or one where no film converts, throws out of DoWork, so listeners
+                // receive it as the error with null lists.
+                switch (requestParams.Operation)
                 {
-                    switch (requestParams.Operation)
+                    case Operation.Search :
                     {
-                        case Operation.Search :
-                        {
-                            mdb.TmdbAPI api = new mdb.TmdbAPI(TmdbConnection); 
-                            List<mdb.TmdbMovie> searchResults = api.Search(requestParams.Title); 
+                        mdb.TmdbAPI api = new mdb.TmdbAPI(TmdbConnection); 
+                        List<mdb.TmdbMovie> searchResults = api.Search(requestParams.Title); 
 
-                            // A true return sets e.Cancel, and RunWorkerCompleted then cannot read
-                            // Result. Films converted before the cancel are therefore not
-                            // delivered.
-                            e.Cancel = ReadMovieDetails(api, worker, searchResults, mediums, coverArts);
-                            break;
-                        }
+                        // A true return sets e.Cancel, and RunWorkerCompleted then cannot read
+                        // Result. Films converted before the cancel are therefore not
+                        // delivered.
+                        e.Cancel = ReadMovieDetails(api, worker, searchResults, mediums, coverArts);
+                        break;
                     }
-                }
-                catch 
-                {
-                    throw;
                 }
                 // Set once the search has run, so listeners receive whatever was collected.
                 e.Result = new Result(mediums, coverArts);
